@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class MoveCamera : MonoBehaviour
+{
+    public GameObject Camera;
+    public GameObject rButton1;
+    public GameObject rButton2;
+    public GameObject lButton1;
+    public GameObject lButton2;
+
+    public void SwitchRight()
+    {
+        Vector2 newV = Camera.gameObject.transform.position;
+       Camera.gameObject.transform.position = new Vector2(27.3f,0f);
+        rButton1.SetActive(false);
+        rButton2.SetActive(true);
+        lButton2.SetActive(true);
+        lButton1.SetActive(false);
+    }
+    public void SwitchLeft()
+    {
+        Vector2 newV = Camera.gameObject.transform.position;
+        Camera.gameObject.transform.position = new Vector2(0f, 0f);
+        rButton1.SetActive(true);
+        rButton2.SetActive(false);
+        lButton1.SetActive(true);
+        lButton2.SetActive(false);
+    }
+}
