@@ -10,7 +10,6 @@ public class MoveCamera : MonoBehaviour
 
     public void SwitchRight()
     {
-        Vector2 newV = Camera.gameObject.transform.position;
        Camera.gameObject.transform.position = new Vector2(27.3f,0f);
         rButton1.SetActive(false);
         rButton2.SetActive(true);
@@ -19,7 +18,6 @@ public class MoveCamera : MonoBehaviour
     }
     public void SwitchLeft()
     {
-        Vector2 newV = Camera.gameObject.transform.position;
         Camera.gameObject.transform.position = new Vector2(0f, 0f);
         rButton1.SetActive(true);
         rButton2.SetActive(false);
