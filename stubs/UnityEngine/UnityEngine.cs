@@ -31,8 +31,6 @@ namespace UnityEngine
             transform = new RectTransform(this);
         }
 
-        public GameObject gameObject => this;
-
         public void SetActive(bool value)
         {
             activeSelf = value;

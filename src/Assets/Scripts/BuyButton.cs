@@ -25,8 +25,8 @@ public class BuyButton : MonoBehaviour
     {
         if(hasItem&&hasItem2&&hasItem3&&hasItem4&&hasItem5&&hasItem6&&!S.inChest1&&!S.inChest2&&!S.inChest3&&!S.inChest4&&!S.inChest5&&!S.inChest6)
         {
-            extraSlots1.gameObject.SetActive(true);
-            extraSlots2.gameObject.SetActive(true);
+            extraSlots1.SetActive(true);
+            extraSlots2.SetActive(true);
             extraBuy.SetActive(true);
             Zas.SetActive(true);
             ExtraSellBs.SetActive(true);
@@ -198,7 +198,7 @@ public class BuyButton : MonoBehaviour
             MoneyManager.buyBlueZa();
             hasItem7 = true;
             itemInbag7 = true;
-            exItem2.gameObject.SetActive(true);
+            exItem2.SetActive(true);
 
         }
     }
@@ -209,7 +209,7 @@ public class BuyButton : MonoBehaviour
             MoneyManager.sellBlueZa();
             hasItem7 = false;
             itemInbag7 = false;
-            exItem2.gameObject.SetActive(false);
+            exItem2.SetActive(false);
         }
     }
 
@@ -219,7 +219,7 @@ public class BuyButton : MonoBehaviour
     {
         if (MoneyManager.money >= 8 && !hasItem8)
         {
-            exItem1.gameObject.SetActive(true);
+            exItem1.SetActive(true);
             MoneyManager.buyGoldZa();
             hasItem8 = true;
             itemInbag8 = true;
@@ -230,7 +230,7 @@ public class BuyButton : MonoBehaviour
     {
         if (itemInbag8 && !S.inChest8)
         {
-            exItem1.gameObject.SetActive(false);
+            exItem1.SetActive(false);
             MoneyManager.sellGoldZa();
             hasItem8 = false;
             itemInbag8 = false;
@@ -243,7 +243,7 @@ public class BuyButton : MonoBehaviour
     {
         if (MoneyManager.money >= 2 && !hasItem9)
         {
-            exItem3.gameObject.SetActive(true);
+            exItem3.SetActive(true);
             MoneyManager.buyGreenZa();
             hasItem9 = true;
             itemInbag9 = true;
@@ -254,7 +254,7 @@ public class BuyButton : MonoBehaviour
     {
         if (itemInbag9 && !S.inChest9)
         {
-            exItem3.gameObject.SetActive(false);
+            exItem3.SetActive(false);
             MoneyManager.sellGreenZa();
             hasItem9 = false;
             itemInbag9 = false;
@@ -267,7 +267,7 @@ public class BuyButton : MonoBehaviour
     {
         if (MoneyManager.money >= 6 && !hasItem10)
         {
-            exItem4.gameObject.SetActive(true);
+            exItem4.SetActive(true);
             MoneyManager.buyRedZa();
             hasItem10 = true;
             itemInbag10 = true;
@@ -278,7 +278,7 @@ public class BuyButton : MonoBehaviour
     {
         if (itemInbag10 && !S.inChest10)
         {
-            exItem4.gameObject.SetActive(false);
+            exItem4.SetActive(false);
             MoneyManager.sellRedZa();
             hasItem10 = false;
             itemInbag10 = false;

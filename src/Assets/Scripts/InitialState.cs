@@ -24,22 +24,22 @@ public class InitialState : MonoBehaviour
         rButton22.SetActive(false);
         lButton11.SetActive(true);
         lButton22.SetActive(false);
-        item1.gameObject.SetActive(false);
-        item2.gameObject.SetActive(false);
-        item3.gameObject.SetActive(false);
-        item4.gameObject.SetActive(false);
-        item5.gameObject.SetActive(false);
-        item6.gameObject.SetActive(false);
-        extraSlots1.gameObject.SetActive(false);
-        extraSlots2.gameObject.SetActive(false);
-        exBuys.gameObject.SetActive(false);
-        dropdownB.gameObject.SetActive(false);
+        item1.SetActive(false);
+        item2.SetActive(false);
+        item3.SetActive(false);
+        item4.SetActive(false);
+        item5.SetActive(false);
+        item6.SetActive(false);
+        extraSlots1.SetActive(false);
+        extraSlots2.SetActive(false);
+        exBuys.SetActive(false);
+        dropdownB.SetActive(false);
         E1.SetActive(false);
         E2.SetActive(false);
         E3.SetActive(false);
         E4.SetActive(false);
-        extraSellBs.gameObject.SetActive(false);
-        extraChestBs.gameObject.SetActive(false);
+        extraSellBs.SetActive(false);
+        extraChestBs.SetActive(false);
         ExtraBPs.SetActive(false);
     }
 }

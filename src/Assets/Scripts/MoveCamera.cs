@@ -10,7 +10,7 @@ public class MoveCamera : MonoBehaviour
 
     public void SwitchRight()
     {
-       Camera.gameObject.transform.position = new Vector2(27.3f,0f);
+        Camera.transform.position = new Vector2(27.3f,0f);
         rButton1.SetActive(false);
         rButton2.SetActive(true);
         lButton2.SetActive(true);
@@ -18,7 +18,7 @@ public class MoveCamera : MonoBehaviour
     }
     public void SwitchLeft()
     {
-        Camera.gameObject.transform.position = new Vector2(0f, 0f);
+        Camera.transform.position = new Vector2(0f, 0f);
         rButton1.SetActive(true);
         rButton2.SetActive(false);
         lButton1.SetActive(true);
