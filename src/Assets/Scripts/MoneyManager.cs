@@ -19,7 +19,7 @@ public class MoneyManager : MonoBehaviour
 
     void Start()
     {
-        moneytext.text = "$ : " + 100.ToString();
+        moneytext.text = "$ : " + money.ToString();
 
     }
     public void buyMushroom()
